@@ -1,0 +1,9 @@
+namespace CSDataLib
+{
+    /// <summary>
+    /// Empty class, visible only inside this assembly.
+    /// </summary>
+    class CSGroup
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SSDataAccess
+{
+	/// <summary>
+	/// Holds no members yet.
+	/// </summary>
+	public class DataSetHelper
+	{
+		
+	}
+}
