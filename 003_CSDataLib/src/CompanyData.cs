@@ -26,7 +26,7 @@ namespace CSDataLib
             this._connectionString = connectionString;
 
             PRINETOR.Library.Data.BaseServer server = new PRINETOR.Library.Data.BaseServer(this._connectionString);
-            this._companyDataTableName = SafeTypecast.ToString(server.GetScalar("SELECT CompanyTableName FROM tblCompany WHERE pkID = " + this._companyID));
+            this._companyDataTableName = SafeTypecast.ToString(server.GetScalar("SELECT CompanyTableName FROM tblCompany WHERE ID = " + this._companyID));
 
             if (this._companyDataTableName.Length == 0)
             {

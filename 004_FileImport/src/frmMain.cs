@@ -123,7 +123,7 @@ namespace FileImport
 
                     // Excel files can only continue when at least one worksheet was found; text
                     // and CSV files can continue at once.
-                    if (fp.FileType == FileProcess.FileTypeEnum.Excel1997)
+                    if (fp.FileType == FileProcess.FileTypeEnum.EXCEL_OLD)
                     {
                         lblType.Text = "Microsoft Excel 97-2003 File";
                         lblFileTypeLabel.Visible = true;
@@ -134,9 +134,9 @@ namespace FileImport
                             btnNext.Enabled = true;
                         }
                     }
-                    else if (fp.FileType == FileProcess.FileTypeEnum.Excel2007 ||
-                             fp.FileType == FileProcess.FileTypeEnum.ExcelBinary2007 ||
-                             fp.FileType == FileProcess.FileTypeEnum.ExcelMacroEnabled2007)
+                    else if (fp.FileType == FileProcess.FileTypeEnum.EXCEL_2007_XLSX ||
+                             fp.FileType == FileProcess.FileTypeEnum.EXCEL_2007_XLSB ||
+                             fp.FileType == FileProcess.FileTypeEnum.EXCEL_2007_XLSM)
                     {
                         lblType.Text = "Microsoft Excel 2007 File";
                         lblFileTypeLabel.Visible = true;
@@ -146,13 +146,13 @@ namespace FileImport
                             btnNext.Enabled = true;
                         }
                     }
-                    else if (fp.FileType == FileProcess.FileTypeEnum.TextFile)
+                    else if (fp.FileType == FileProcess.FileTypeEnum.TXT)
                     {
                         lblType.Text = "Text file";
                         lblFileTypeLabel.Visible = true;
                         btnNext.Enabled = true;
                     }
-                    else if (fp.FileType == FileProcess.FileTypeEnum.CommaSeparatedValues)
+                    else if (fp.FileType == FileProcess.FileTypeEnum.CSV)
                     {
                         lblType.Text = "Comma-separated values (CSV) file";
                         lblFileTypeLabel.Visible = true;

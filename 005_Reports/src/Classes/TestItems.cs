@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 using CSDataLib;
-using CSDataLib.StatementData;
+using static CSDataLib.StatementData;
 
 
 namespace Reports.Classes
