@@ -240,6 +240,7 @@ namespace Reports
                     case 36: // cash flow variance
                     case 37: // all variance fin stats
                     case 21: // multiple ratios
+                    case 22: // all ratios
                     case 43: // multiple ratios chart
                         // Show
                         clbRatios2.Visible = true;

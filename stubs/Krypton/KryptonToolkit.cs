@@ -161,6 +161,7 @@ namespace ComponentFactory.Krypton.Toolkit
         private readonly Label _secondary = new Label();
         private readonly HeaderValues _valuesPrimary;
         private readonly HeaderValues _valuesSecondary;
+        private bool _headerVisibleSecondary = true;
 
         public KryptonHeaderGroup()
         {
@@ -181,7 +182,15 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonPanel Panel { get { return _panel; } }
         public HeaderValues ValuesPrimary { get { return _valuesPrimary; } }
         public HeaderValues ValuesSecondary { get { return _valuesSecondary; } }
-        public bool HeaderVisibleSecondary { get { return _secondary.Visible; } set { _secondary.Visible = value; } }
+        public bool HeaderVisibleSecondary { get { return _headerVisibleSecondary; } set { _headerVisibleSecondary = value; _secondary.Visible = value; } }
+
+        /// <summary>Sizes the panel at once, so that the anchors of its controls are taken against its real size.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            _panel.Size = new Size(Width, Math.Max(0, Height - _primary.Height - (_headerVisibleSecondary ? _secondary.Height : 0)));
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
