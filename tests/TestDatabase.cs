@@ -8,24 +8,36 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>A fresh database built from the shipped schema script in a temporary folder.</summary>
+    /// <summary>A fresh database built from the shipped schema script; the data layer is pointed at it.</summary>
     public static class TestDatabase
     {
         public static string Create()
         {
             string folder = Path.Combine(Path.GetTempPath(), "statements-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            return Create(folder);
+        }
+
+        public static string Create(string folder)
+        {
             string connectionString = "Data Source=" + Path.Combine(folder, "statements.db") + ";Version=3;";
             CSConfig.SetDB(new CSDataProviderSQLite(connectionString));
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "schema.sql");
-            CSDatabase.ExecuteNonQuery(File.ReadAllText(schema));
+            CSDatabase.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "schema.sql")));
             return connectionString;
         }
 
         public static object Invoke(object target, string method, params object[] arguments)
         {
-            MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return info.Invoke(target, arguments);
+            MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
+                Array.ConvertAll(arguments, argument => argument.GetType()), null);
+            try
+            {
+                return info.Invoke(target, arguments);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
         }
 
         public static T Field<T>(object target, string name)
