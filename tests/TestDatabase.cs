@@ -29,7 +29,7 @@ namespace Tests
         public static object Invoke(object target, string method, params object[] arguments)
         {
             MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
-                Array.ConvertAll(arguments, argument => argument.GetType()), null);
+                Array.ConvertAll(arguments, argument => argument == null ? typeof(object) : argument.GetType()), null);
             try
             {
                 return info.Invoke(target, arguments);
