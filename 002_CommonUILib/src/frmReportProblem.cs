@@ -2,6 +2,7 @@ using CommonUILib.Classes;
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -87,7 +88,7 @@ namespace CommonUILib
 			{
 				allDone = new ManualResetEvent(false);
 
-				HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://s.fogbugz.com/api.asp?cmd=logon&email=support@vendor.example&password=YOUR_PASSWORD");
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["BugSiteUrl"] + "?cmd=logon&email=support@vendor.example&password=YOUR_PASSWORD");
 				RequestState rs = new RequestState();
 				rs.request = request;
 				IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(LoginCallBack), rs);
@@ -121,7 +122,7 @@ namespace CommonUILib
 		{
 			try
 			{
-				string url = "https://s.fogbugz.com/api.asp?cmd=new&token=" + "#TOKEN";
+				string url = ConfigurationManager.AppSettings["BugSiteUrl"] + "?cmd=new&token=" + "#TOKEN";
 				// The token is inserted as given, without escaping, while the user and product
 				// values below are escaped with Uri.EscapeDataString.
 				url = url.Replace("#TOKEN", loginKey);
@@ -277,6 +278,10 @@ namespace CommonUILib
 		{
 			lblSubmitStatus.Visible	= true;
 			lblSubmitStatus.Text	= "Status: Contacting Altalor Support.";
+			// The requests below block this thread until they finish; without the window's
+			// synchronization context, Mono's HttpWebRequest does not wait for this thread.
+			SynchronizationContext uiContext = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(null);
 			string authKey			= SiteLogin();
 			// An empty key means the login failed or no token was found, so no case is filed.
 			if ( authKey.Length > 0 ) 
@@ -287,6 +292,7 @@ namespace CommonUILib
 			{
 				lblSubmitStatus.Text = "Status: Could not send the error.";
 			}
+			SynchronizationContext.SetSynchronizationContext(uiContext);
 		
 			// Disabled whatever the outcome, so each dialog submits at most once.
 			btnSubmitError.Enabled = false;
