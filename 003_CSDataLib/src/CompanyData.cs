@@ -59,7 +59,7 @@ namespace CSDataLib
         }
         public bool AddPeriod(string period)
         {
-            return this.AddPeriod(null, period);
+            return this.AddPeriod(this.GetDataTable(), period);
         }
         public bool PeriodExists(string period)
         {

@@ -412,6 +412,7 @@ namespace PRINETOR.Library.Data
 
                 _connection.Close();
                 _connection.Dispose();
+                _connection = null;
             }
             
         }
@@ -514,6 +515,7 @@ namespace PRINETOR.Library.Data
             {
                 _connection.Close();
                 _connection.Dispose();
+                _connection = null;
             }
 
             return returnValue;
@@ -688,6 +690,7 @@ namespace PRINETOR.Library.Data
                 //close the connection 
                 _connection.Close();
                 _connection.Dispose();
+                _connection = null;
             }
 
             return rowCount;
@@ -950,6 +953,7 @@ namespace PRINETOR.Library.Data
 
                 _connection.Close();
                 _connection.Dispose();
+                _connection = null;
                 }
 
             return rowCount;
