@@ -113,13 +113,22 @@ namespace Microsoft.Reporting.WinForms
         public void Reset()
         {
             _localReport = new LocalReport();
-            _page.Controls.Clear();
+            ClearPage();
+        }
+
+        /// <summary>Disposes the shown grids, so none stays bound to a data source that changes.</summary>
+        private void ClearPage()
+        {
+            while (_page.Controls.Count > 0)
+            {
+                _page.Controls[0].Dispose();
+            }
         }
 
         /// <summary>Shows the parameters, then one grid per data source.</summary>
         public void RefreshReport()
         {
-            _page.Controls.Clear();
+            ClearPage();
             if (_localReport.ReportEmbeddedResource == null)
             {
                 return;
