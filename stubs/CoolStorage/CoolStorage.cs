@@ -19,22 +19,17 @@ namespace Activa.CoolStorage
         public string TableName { get; private set; }
     }
 
-    public abstract class CSDataProvider
+    public class CSDataProviderSQLite
     {
-        protected CSDataProvider(string connectionString) { ConnectionString = connectionString; }
+        public CSDataProviderSQLite(string connectionString) { ConnectionString = connectionString; }
         public string ConnectionString { get; private set; }
-    }
-
-    public class CSDataProviderSQLite : CSDataProvider
-    {
-        public CSDataProviderSQLite(string connectionString) : base(connectionString) { }
     }
 
     public static class CSConfig
     {
-        internal static CSDataProvider Provider;
+        internal static CSDataProviderSQLite Provider;
 
-        public static void SetDB(CSDataProvider provider) { Provider = provider; }
+        public static void SetDB(CSDataProviderSQLite provider) { Provider = provider; }
     }
 
     public class CSParameter

@@ -10,14 +10,13 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public enum PaletteModeManager { ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, SparkleBlue, Custom }
-    public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
-    public enum PaletteBackStyle { GridBackgroundList, GridBackgroundSheet, GridBackgroundCustom1, PanelClient }
-    public enum SeparatorStyle { LowProfile, HighProfile }
+    public enum PaletteModeManager { ProfessionalOffice2003, Office2007Silver, SparkleBlue }
+    public enum PaletteRelativeAlign { Near }
+    public enum PaletteBackStyle { GridBackgroundList }
+    public enum SeparatorStyle { HighProfile }
 
     public class KryptonManager : Component
     {
-        public KryptonManager() { }
         public KryptonManager(IContainer container) { container.Add(this); }
         public PaletteModeManager GlobalPaletteMode { get; set; }
     }
