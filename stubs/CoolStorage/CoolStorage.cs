@@ -137,10 +137,6 @@ namespace Activa.CoolStorage
 
         internal static TResult Run<TResult>(string sql, CSParameter[] parameters, Func<SQLiteCommand, TResult> action)
         {
-            if (CSConfig.Provider == null)
-            {
-                throw new InvalidOperationException("No database was set with CSConfig.SetDB.");
-            }
             using (SQLiteConnection connection = new SQLiteConnection(CSConfig.Provider.ConnectionString))
             {
                 connection.Open();
@@ -167,10 +163,6 @@ namespace Activa.CoolStorage
                 string text = ((string)value).Trim();
                 bool parsed;
                 return bool.TryParse(text, out parsed) ? parsed : text != "" && text != "0";
-            }
-            if (type == typeof(object))
-            {
-                return value;
             }
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
