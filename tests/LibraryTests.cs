@@ -1,4 +1,7 @@
 using System.Collections;
+using System.Collections.Specialized;
+using System.Globalization;
+using System.Threading;
 using System.Data;
 using Activa.CoolStorage;
 using CSDataLib;
@@ -34,17 +37,39 @@ namespace Tests
             import.Rows.Add(1, "640");
             DataSet importSet = new DataSet();
             importSet.Tables.Add(import);
-            Assert.True(data.Import(importSet, "2024 Q2"));
+            // A new instance imports without reading the table first.
+            Assert.True(new CompanyData(connectionString, company.ID).Import(importSet, "2024 Q2"));
             Assert.Equal("640", CSDatabase.GetScalar("select value002 from tblCompanyData1 where LUValueNameID=1"));
 
             Assert.True(data.AddPeriod("2024 Q3"));
             Assert.True(data.PeriodExists("2024 Q3"));
             Assert.False(data.AddPeriod("2024 Q3"));
+            // Periods stay in order: a later quarter of the same year goes last, an earlier year first.
+            Assert.Equal("2024 Q3", CSDatabase.GetScalar("select value003 from tblCompanyData1 where LUValueNameID=0"));
+            Assert.True(data.AddPeriod("2023 Q4"));
+            Assert.Equal("2023 Q4", CSDatabase.GetScalar("select value001 from tblCompanyData1 where LUValueNameID=0"));
+            Assert.Equal("640", CSDatabase.GetScalar("select value003 from tblCompanyData1 where LUValueNameID=1"));
 
             Assert.True(data.DeletePeriod("2024 Q1"));
             Assert.False(data.PeriodExists("2024 Q1"));
             Assert.True(data.PeriodExists("2024 Q2"));
             Assert.False(data.DeletePeriod("2030 Q1"));
+        }
+
+        [Fact]
+        public void CompanyDataTablesAreNumberedPastNineAndMayHaveNoPeriod()
+        {
+            TestDatabase.Create();
+            for (int number = 1; number <= 10; number++)
+            {
+                CSDatabase.ExecuteNonQuery("create table tblCompanyData" + number + " (LUValueNameID integer)");
+            }
+            CSCompany company = CSObject<CSCompany>.New();
+
+            Assert.Equal("tblCompanyData11", company.CreateCompanyDataTable("Q1 2024").NewTableName);
+            CSCompany.ContextCompanyDataTable withoutPeriods = company.CreateCompanyDataTable("Category");
+            Assert.Equal("tblCompanyData12", withoutPeriods.NewTableName);
+            Assert.Equal(5L, CSDatabase.GetScalar("select count(*) from tblCompanyData12"));
         }
 
         [Fact]
@@ -54,10 +79,13 @@ namespace Tests
             StatementData data = CSObject<StatementData>.New();
 
             Assert.Equal("tblStatementData003", data.GetNextAvailableTableName());
-            data.CreateNewTable(3);
-            Assert.True(data.PopulateTable("tblNewStatementData"));
-            Assert.Equal(8L, CSDatabase.GetScalar("select count(*) from tblNewStatementData"));
-            Assert.False(data.InsertNewRow("tblNewStatementData", 1));
+            Assert.True(data.CreateNewTable(3));
+            Assert.True(data.PopulateTable("tblStatementData003"));
+            Assert.Equal(8L, CSDatabase.GetScalar("select count(*) from tblStatementData003"));
+            Assert.False(data.InsertNewRow("tblStatementData003", 1));
+            // No company uses the table yet, so it is the next one again and is kept.
+            Assert.True(data.CreateNewTable(3));
+            Assert.Equal(8L, CSDatabase.GetScalar("select count(*) from tblStatementData003"));
 
             Assert.True(data.ClearColumn("tblStatementData001", "period001"));
             Assert.Equal(0L, CSDatabase.GetScalar("select count(period001) from tblStatementData001"));

@@ -106,16 +106,17 @@ namespace CSDataLib
 
             sqlCreateTable = sqlCreateTable.Remove(sqlCreateTable.LastIndexOf(','));
 
-            periodNamesForInsert = periodNamesForInsert.Remove(periodNamesForInsert.LastIndexOf(','));
+            // Without a period column both lists stay empty, and the header row holds no values.
+            periodNamesForInsert = periodNamesForInsert.TrimEnd(',');
 
-            columnNamesForInsert = columnNamesForInsert.Remove(columnNamesForInsert.LastIndexOf(','));
+            columnNamesForInsert = columnNamesForInsert.TrimEnd(',');
 
             sqlCreateTable += ");";
             CSDatabase.ExecuteNonQuery(sqlCreateTable);
 
             string sqlInsert = "INSERT INTO " + newTableName
-                                + " (LUStatementTypeID,LUStatementTypeName,LUValueNameID,LUValueName, "+ columnNamesForInsert + ")"
-                                + " VALUES (0, 'nothing', 0, 'Financial Value', " + periodNamesForInsert + ")";
+                                + " (LUStatementTypeID,LUStatementTypeName,LUValueNameID,LUValueName" + (columnNamesForInsert.Length > 0 ? ", " + columnNamesForInsert : "") + ")"
+                                + " VALUES (0, 'nothing', 0, 'Financial Value'" + (periodNamesForInsert.Length > 0 ? ", " + periodNamesForInsert : "") + ")";
 
             int result = CSDatabase.ExecuteNonQuery(sqlInsert);
             if (result == 1)
@@ -141,6 +142,8 @@ namespace CSDataLib
             }
             else
             {
+                // The table is dropped again, so its name is free for the next company.
+                CSDatabase.ExecuteNonQuery("DROP TABLE " + newTableName);
                 return new ContextCompanyDataTable();
             }
         }
@@ -153,17 +156,17 @@ namespace CSDataLib
             
             string tablePrefix = "tblCompanyData";
             string returnTableName = "";
-            string queryToGetTables = "SELECT Name FROM sqlite_master  WHERE type='table' and Name like '"+tablePrefix+"%' ORDER BY name;";
+            string queryToGetTables = "SELECT Name FROM sqlite_master  WHERE type='table' and Name like '"+tablePrefix+"%' ORDER BY length(Name), Name;";
 
             string[] nonSystemTables = CSDatabase.GetScalarList<string>(queryToGetTables);
 
             if (nonSystemTables.Length > 0)
             {
-                // get the last one in the list.
+                // get the last one in the list: ordered by length first, tblCompanyData10 comes after tblCompanyData9.
                 string tableName = nonSystemTables[nonSystemTables.Length - 1];
 
                 // get the number from the name.
-                System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(tableName, "[0-9]", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(tableName, "[0-9]+", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 if (m.Success)
                 {
                     int numberValue = System.Convert.ToInt32(m.Value);

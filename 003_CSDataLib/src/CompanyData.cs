@@ -96,10 +96,11 @@ namespace CSDataLib
             if (companyData != null)
             {
                 int result = this.CreateTempTable();
+                bool importResult = false;
 
                 if (result > 0)
                 {
-                    bool importResult = this.InsertAll(companyData, this._companyDataTableName);
+                    importResult = this.InsertAll(companyData, this._companyDataTableName);
 
                     if (importResult)
                     {
@@ -107,7 +108,7 @@ namespace CSDataLib
                     }
                 }
 
-                return true;
+                return importResult;
             }
             else
             {
@@ -125,8 +126,12 @@ namespace CSDataLib
                 return false;
             }
             PRINETOR.Library.Data.BaseServer server = new PRINETOR.Library.Data.BaseServer(this._connectionString);
-           
-            
+            // The period columns are known once the company's data has been read.
+            if (this._periodColumnHash == null)
+            {
+                this.GetDataTable();
+            }
+
             DataRow[] valueRows = companyDataToImport.Tables[0].Select("LUValueNameID > 0");
             string nonQuery = "";
             foreach (DataRow row in valueRows)
@@ -209,7 +214,9 @@ namespace CSDataLib
 
                     if (year == year2 || year < year2)
                     {
-                        if (quarterValue <= quarterValue2)
+                        // An earlier year goes before this column whatever its quarter; a later
+                        // quarter of the same year goes after it, unless a later column follows.
+                        if (quarterValue <= quarterValue2 || year < year2)
                         {
                             returnValue = column.Ordinal;
                             break;
@@ -217,7 +224,6 @@ namespace CSDataLib
                         else if (quarterValue > quarterValue2)
                         {
                             returnValue = column.Ordinal + 1;
-                            break;
                         }
 
                     }
@@ -464,11 +470,8 @@ namespace CSDataLib
                     }
                     else if (column.DataType == typeof(string))
                     {
-                          if (row[column].ToString().Contains("'"))
-                          {
-                              row[column] = row[column].ToString().Replace("'", "''");
-                          }
-                        insertValue += "'" + row[column] + "'";
+                        // The quotes are doubled in the SQL text only; the caller's row keeps its value.
+                        insertValue += "'" + row[column].ToString().Replace("'", "''") + "'";
                     }
                     else
                     {

@@ -77,7 +77,7 @@ namespace CSDataLib
         {
             // A name with no quarter or year yields empty text, which SafeTypecast turns into
             // whatever its default is, so the period is keyed on that value.
-            int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(periodText).Replace("Q", ""));
+            int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(periodText).ToUpper().Replace("Q", ""));
             int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(periodText));
             CSCompany company = CSCompany.Read(companyID);
             string dataTable = company.CompanyTableName;

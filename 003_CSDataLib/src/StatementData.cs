@@ -59,12 +59,14 @@ namespace CSDataLib
        bool result = false;
        string nextAvailableTableName = GetNextAvailableTableName();
 
-       string cmd = @"CREATE TABLE tblNewStatementData (
+       // The next name may be a table that no company uses yet; that table is kept as it is.
+       string cmd = @"CREATE TABLE IF NOT EXISTS " + QuoteIdentifier(nextAvailableTableName) + @" (
                   ID               integer PRIMARY KEY AUTOINCREMENT NOT NULL UNIQUE,
                   TermID           integer NOT NULL
                 )";
 
        CSDatabase.ExecuteNonQuery(cmd);
+       result = true;
 
        return result;
      }
@@ -159,7 +161,7 @@ namespace CSDataLib
          string[] array = periodNameCSV.Split(',');
          foreach (string text in array)
          {
-           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(text).Replace("Q", ""));
+           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(text).ToUpper().Replace("Q", ""));
            int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(text));
            Period period = CSObject<Period>.ReadFirst("CompanyID=@CompanyID AND Quarter=@Quarter AND Year=@Year", new object[]
            {
@@ -191,7 +193,7 @@ namespace CSDataLib
          string[] array = periodNameCSV.Split(',');
          foreach (string text2 in array)
          {
-           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(text2).Replace("Q", ""));
+           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(text2).ToUpper().Replace("Q", ""));
            int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(text2));
            Period period = CSObject<Period>.ReadFirst("CompanyID=@CompanyID AND Quarter=@Quarter AND Year=@Year", new object[]
            {
@@ -261,7 +263,7 @@ namespace CSDataLib
            CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
            Converter<CSGenericRecord, QueryFinancialDataCompany_5_Period> converter = new Converter<CSGenericRecord, QueryFinancialDataCompany_5_Period>(CSDataLib.StatementData.GetQueryFinancialDataCompany_5_Period);
            List<QueryFinancialDataCompany_5_Period> list2 = (cSGenericRecordList).ConvertAll<QueryFinancialDataCompany_5_Period>(converter);
-           list.Add(list2[0]);
+           list.AddRange(list2);
          }
        }
        SetChartObjectArray(list, periodsCSV);
@@ -322,7 +324,7 @@ namespace CSDataLib
              CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
              Converter<CSGenericRecord, QueryFinancialDataCompany_2_Period_Variance> converter = new Converter<CSGenericRecord, QueryFinancialDataCompany_2_Period_Variance>(CSDataLib.StatementData.GetQueryFinancialDataCompany_2_Period_Variance);
              List<QueryFinancialDataCompany_2_Period_Variance> list2 = (cSGenericRecordList).ConvertAll<QueryFinancialDataCompany_2_Period_Variance>(converter);
-             list.Add(list2[0]);
+             list.AddRange(list2);
            }
          }
        }
