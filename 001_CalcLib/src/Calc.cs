@@ -363,9 +363,15 @@ namespace CalcLib
 
             foreach (string id in ratioIDList)
             {
-                // Strips the F so the token maps to a financial term ID, e.g. "F07" becomes 7.
-                int financialTermID = SafeTypecast.ToInt(id.Replace("F", ""));
+                // Strips the F, written in either case, so the token maps to a financial term ID,
+                // e.g. "F07" or "f07" becomes 7.
+                int financialTermID = SafeTypecast.ToInt(id.ToUpper().Replace("F", ""));
                 StatementData.QueryFinancialData_5_Period fd = GetItem(itemList, financialTermID);
+                // A term with no row in the company's statement data counts as 0, as a blank one does.
+                if (fd == null)
+                {
+                    fd = new StatementData.QueryFinancialData_5_Period();
+                }
                 // If period is none of the five names, value stays empty and the token is deleted
                 // from the formula.
                 string value = "";
