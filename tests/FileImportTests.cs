@@ -109,6 +109,14 @@ namespace Tests
             TestDatabase.Invoke(assign, "btnSave_Click", null, EventArgs.Empty);
             Assert.Equal(2024, assign.Year);
             Assert.Equal(3, assign.Quarter);
+            Assert.Equal(FileImport.frmAssignData.ColumnTypeEnum.QUARTERLY, assign.ColumnType);
+
+            // Quarter 4 opens as an annual column, and Save keeps that choice.
+            FileImport.frmAssignData annual = new FileImport.frmAssignData();
+            annual.Quarter = 4;
+            annual.LoadControls();
+            TestDatabase.Invoke(annual, "btnSave_Click", null, EventArgs.Empty);
+            Assert.Equal(FileImport.frmAssignData.ColumnTypeEnum.ANNUAL, annual.ColumnType);
 
             KryptonDataGridView grid = new KryptonDataGridView();
             grid.Columns.Add("Category", "Category");
@@ -116,6 +124,38 @@ namespace Tests
             grid.Columns.Add("Column 3 Not Set", "Column 3 Not Set");
             Assert.True(AppUtility.DoesPeriodColumnNameExist(grid, "Q3 2024", "Q4 2026"));
             Assert.False(AppUtility.DoesPeriodColumnNameExist(grid, "Q3 2024", "Q3 2024"));
+        }
+
+        /// <summary>Clicks the header of column 1, then the named button of the dialog it opens.</summary>
+        private void ClickHeaderThen(string button)
+        {
+            Timer press = new Timer();
+            press.Interval = 300;
+            press.Tick += delegate
+            {
+                FileImport.frmAssignData dialog = Application.OpenForms.OfType<FileImport.frmAssignData>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    press.Stop();
+                    TestDatabase.Field<KryptonButton>(dialog, button).PerformClick();
+                }
+            };
+            press.Start();
+            TestDatabase.Invoke(_form, "dgData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        [Fact]
+        public void ClickingAColumnHeaderAssignsAPeriodUnlessCancelled()
+        {
+            DataGridView grid = OpenFile(WriteFile("acme.csv", "Revenue,300\n"));
+
+            ClickHeaderThen("btnCancel");
+            Assert.Equal("Column 2 Not Set", grid.Columns[1].HeaderCell.Value);
+            Assert.Null(grid.Columns[1].HeaderCell.Tag);
+
+            ClickHeaderThen("btnSave");
+            Assert.Equal("Q4 " + DateTime.Now.Year, grid.Columns[1].HeaderCell.Value);
+            Assert.Equal(true, grid.Columns[1].HeaderCell.Tag);
         }
 
         [Fact]

@@ -229,9 +229,11 @@ namespace FileImport
 				// error screen appears and the form stays open.
 				_year = SafeTypecast.ToInt(ddlYear.Items[ddlYear.SelectedIndex].ToString());
 				_quarter = SafeTypecast.ToInt(ddlQuarter.Items[ddlQuarter.SelectedIndex].ToString());
+				_columnType = optAnnual.Checked ? ColumnTypeEnum.ANNUAL : (optMonthly.Checked ? ColumnTypeEnum.MONTHLY : ColumnTypeEnum.QUARTERLY);
 
-				// Save and Cancel both just close. Only Save updates Year and Quarter, so the
-				// caller reads them after the form closes.
+				// Only Save updates Year, Quarter and ColumnType and answers OK, so the caller
+				// reads them after the form closes; Cancel just closes.
+				this.DialogResult = DialogResult.OK;
 				this.Close();
 			}
 			catch (System.Exception ex) { AppUtility.ShowErrorScreen(ex.Message, ex.StackTrace); }

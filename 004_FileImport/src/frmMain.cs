@@ -447,7 +447,14 @@ namespace FileImport
                     frmAssignTo.Year = year;
                     frmAssignTo.Quarter = quarter;
                     frmAssignTo.LoadControls();
-                    frmAssignTo.ShowDialog(this);
+                    DialogResult assigned = frmAssignTo.ShowDialog(this);
+                    // Year and Quarter stay readable once the dialog is disposed.
+                    frmAssignTo.Dispose();
+                    // A cancelled dialog leaves the column as it was.
+                    if (assigned != DialogResult.OK)
+                    {
+                        return;
+                    }
                     // PeriodName keeps the year and quarter read before the dialog, so the
                     // duplicate check gets both the newly chosen name and the old one, which lets
                     // a column keep its own period without being reported as a duplicate.
@@ -564,9 +571,9 @@ namespace FileImport
             {
                 if (row.Name.Equals(name, StringComparison.CurrentCultureIgnoreCase) == true)
                 {
-                    // The cell value is set to the name, even though the combo ValueMember is ID;
-                    // the term ID itself is passed to UpdateGrid on the next lines.
-                    cboCell.Value = name;
+                    // The cell value is the term ID, the combo's ValueMember; the ID is also passed
+                    // to UpdateGrid on the next lines.
+                    cboCell.Value = row.ID;
                     dgMapValues.UpdateCellValue(1, cboCell.OwningRow.Index);
                     UpdateGrid(name, row.ID.ToString());
                     break;

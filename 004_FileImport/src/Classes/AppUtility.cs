@@ -45,6 +45,7 @@ namespace FileImport.Classes
                 formReportProblem.ShowDialog();
                 // Keeps any choice the user made in the dialog about bug reporting.
                 appSettings.SetIsBugReportingEnabled(formReportProblem.IsBugReportingEnabled);
+                formReportProblem.Dispose();
             }
             else
             {
@@ -136,7 +137,7 @@ namespace FileImport.Classes
             if (newRow.Table.Columns.Count > 1)
             {
                 newRow[0] = "Category";
-                newRow2[0] = newRow.Table.Columns[0];
+                newRow2[0] = newRow.Table.Columns[0].ColumnName.Replace("#", ".");
                 for (int x = 1; x < newRow.Table.Columns.Count; x++)
                 {
                     newRow[x] = "Not Set";
