@@ -138,7 +138,9 @@ namespace Tests
         public void CompanyComparisonsOfARatioAndOfATerm()
         {
             frmMainDriver reports = Open("1");
-            reports.Check("clbCompany", 0, 1);
+            reports.Check("clbCompany", 0);
+            Assert.Equal(new[] { "Q4 2022", "Q4 2023" }, reports.Items("clbPeriod2"));
+            reports.Check("clbCompany", 1);
             reports.Check("clbPeriod2", 0, 1);
             reports.Select("cboRatio", "Net Profit Margin");
             reports.Select("cboTerm", "Revenue");
@@ -207,6 +209,8 @@ namespace Tests
         public frmMainDriver(string[] arguments)
         {
             Form = arguments.Length == 1 ? new Reports.frmMain(arguments[0]) : new Reports.frmMain(arguments[0], arguments[1], arguments[2]);
+            // A window handle, so work that the form puts off until its events are done can run.
+            Form.Handle.ToString();
             TestDatabase.Invoke(Form, "SaveIniToDB", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "settings.ini"));
             TestDatabase.Invoke(Form, "LoadControls");
             if (arguments.Length == 3)
@@ -232,6 +236,7 @@ namespace Tests
             foreach (int index in indexes)
             {
                 Control<KryptonCheckedListBox>(list).SetItemChecked(index, true);
+                Application.DoEvents();
             }
         }
 

@@ -356,16 +356,20 @@ namespace Reports
         /// </summary>
         void clbCompany_ItemCheck( object sender, ItemCheckEventArgs e )
         {
-            try
+            // ItemCheck comes before the check changes, so the period list is rebuilt from the
+            // companies checked once the change is done.
+            BeginInvoke( (MethodInvoker)delegate
             {
-                // The period list is rebuilt from the companies currently checked.
-                LoadPeriods();
-            }
-            catch( Exception ex )
-            {
-                // Show error.
-                AppUtility.ShowErrorScreen( ex.Message, ex.StackTrace );
-            }
+                try
+                {
+                    LoadPeriods();
+                }
+                catch( Exception ex )
+                {
+                    // Show error.
+                    AppUtility.ShowErrorScreen( ex.Message, ex.StackTrace );
+                }
+            } );
         }
 
         /// <summary>	

@@ -45,6 +45,7 @@ namespace Reports.Classes
                 // Saves the choice made in the dialog, so turning reporting off there makes later
                 // errors show the plain message box instead.
                 appSettings.SetIsBugReportingEnabled(frm.IsBugReportingEnabled);
+                frm.Dispose();
             }
             else
             {
