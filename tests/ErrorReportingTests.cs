@@ -25,6 +25,7 @@ namespace Tests
                 dialog.ProductAppVersion = "1.0";
                 dialog.OSVersion = "Unix";
                 dialog.ErrorUserMessage = "Something failed";
+                dialog.ErrorSubmitMessage = "at Reports.frmMain.ShowReport()";
                 TestDatabase.Field<KryptonTextBox>(dialog, "txtEmail").Text = "user@example.org";
 
                 TestDatabase.Invoke(dialog, "btnSubmitError_Click", null, EventArgs.Empty);
@@ -33,12 +34,18 @@ namespace Tests
                 Assert.Equal("Error Submission from 123456", filed.Title);
                 Assert.Equal("Statement Analyzer", filed.Project);
                 Assert.Equal("user@example.org", filed.Email);
-                Assert.Equal("Something failed", filed.Event);
+                Assert.Equal("at Reports.frmMain.ShowReport()", filed.Event);
+                Assert.Equal("Status: Error submitted to Altalor Support.", TestDatabase.Field<KryptonLabel>(dialog, "lblSubmitStatus").Text);
             }
             finally
             {
                 site.Stop();
             }
+
+            // With no site to answer, the failed request is reported and nothing waits on it.
+            frmReportProblem unanswered = new frmReportProblem();
+            TestDatabase.Invoke(unanswered, "btnSubmitError_Click", null, EventArgs.Empty);
+            Assert.Equal("Status: Could not send the error.", TestDatabase.Field<KryptonLabel>(unanswered, "lblSubmitStatus").Text);
         }
 
         [Fact]

@@ -98,9 +98,14 @@ namespace CommonUILib
 				ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallBack), request, TIMEOUT_SECONDS, true);
 
 				// Blocks the calling UI thread until ReadCallBack signals that the whole response
-				// body has been read.
-				allDone.WaitOne();
+				// body has been read, or a callback that the request failed; a request still
+				// unanswered after the timeout is aborted.
+				if (!allDone.WaitOne(TIMEOUT_SECONDS))
+				{
+					request.Abort();
+				}
 				rs.response.Close();
+				lblSubmitStatus.Text = "Status: Altalor Support Contacted.";
 				string res = rs.requestData.ToString();
 				string rgPattern =
 					"<token><!\\[CDATA\\[(?<value>(.*))\\]\\]></token>";
@@ -136,9 +141,8 @@ namespace CommonUILib
 				sbCommandBuilder.Append("&sComputer=" + Uri.EscapeDataString(OSVersion ?? ""));
 				sbCommandBuilder.Append("&sCustomerEmail=" + Uri.EscapeDataString(txtEmail.Text ?? ""));
 				sbCommandBuilder.Append("&ixMailbox=Inbox=");
-				// The case text comes from ErrorUserMessage, the message shown in the dialog, not
-				// from ErrorSubmitMessage.
-				sbCommandBuilder.Append("&sEvent=" + Uri.EscapeDataString(this.ErrorUserMessage ?? ""));
+				// The case text is ErrorSubmitMessage, the one that Show details says will be sent.
+				sbCommandBuilder.Append("&sEvent=" + Uri.EscapeDataString(this.ErrorSubmitMessage ?? ""));
 
 				allDone = new ManualResetEvent(false);
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(sbCommandBuilder.ToString());
@@ -146,13 +150,19 @@ namespace CommonUILib
 				rs.request = request;
 				IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(SubmitCallBack), rs);
 				ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallBack), request, TIMEOUT_SECONDS, true);
-				allDone.WaitOne();
+				if (!allDone.WaitOne(TIMEOUT_SECONDS))
+				{
+					request.Abort();
+				}
 				rs.response.Close();
+				// The case counts as filed only once the whole answer has been read.
+				lblSubmitStatus.Text = rs.readComplete ? "Status: Error submitted to Altalor Support." : "Status: Could not send the error.";
 			}
 
 			catch (System.Exception ex)
 			{
 				string error = ex.Message;
+				lblSubmitStatus.Text = "Status: Could not send the error.";
 			}
 		}
 		#endregion Send Error Contents
@@ -178,19 +188,16 @@ namespace CommonUILib
 				RequestState rs = (RequestState)ar.AsyncState;
 				HttpWebRequest request = rs.request;
 				// EndGetResponse throws a WebException on HTTP errors or after TimeoutCallBack
-				// aborts the request; it is rethrown on the callback thread.
+				// aborts the request; the waiting thread is then released with no response.
 				rs.response = (HttpWebResponse)request.EndGetResponse(ar);
 
 				Stream responseStream = rs.response.GetResponseStream();
 				rs.streamResponse = responseStream;
 				responseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
-				// This callback runs on a thread-pool thread, not the UI thread, while the UI
-				// thread is blocked in WaitOne.
-				lblSubmitStatus.Text = "Status: Altalor Support Contacted.";
 			}
-			catch (WebException webex)
+			catch (WebException)
 			{
-				throw (webex);
+				allDone.Set();
 			}
 		}
 
@@ -205,11 +212,10 @@ namespace CommonUILib
 				Stream responseStream = rs.response.GetResponseStream();
 				rs.streamResponse = responseStream;
 				responseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
-				lblSubmitStatus.Text = "Status: Error submitted to Altalor Support.";
 			}
-			catch (WebException webex)
+			catch (WebException)
 			{
-				throw (webex);
+				allDone.Set();
 			}
 		}
 
@@ -237,15 +243,16 @@ namespace CommonUILib
 					{
 						requestData = rs.requestData.ToString();
 					}
+					rs.readComplete = true;
 					responseStream.Close();
 				}
 			}
-			catch (WebException webex)
+			catch (Exception)
 			{
-				throw (webex);
+				// A failed or aborted read releases the waiting thread with readComplete unset.
 			}
-			// Reached only after the stream reports zero bytes, which releases the thread waiting
-			// in SiteLogin or CreateNewCase.
+			// Reached after the stream reports zero bytes or fails, which releases the thread
+			// waiting in SiteLogin or CreateNewCase.
 			allDone.Set();
 		}
 		#endregion Async Callback Methods

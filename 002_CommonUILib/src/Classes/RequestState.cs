@@ -17,6 +17,7 @@ namespace CommonUILib.Classes
 		public HttpWebRequest request;
 		public HttpWebResponse response;
 		public Stream streamResponse;
+		public bool readComplete;
 		public RequestState()
 		{
 			BufferRead = new byte[BUFFER_SIZE];
