@@ -123,6 +123,60 @@ namespace Tests
         }
 
         [Fact]
+        public void RecordedChangesOfDatesAndDecimalsRunInAnyCulture()
+        {
+            string connectionString = TestDatabase.Create();
+            CSDatabase.ExecuteNonQuery("create table tblSample (ID integer primary key, Amount REAL, Created DATETIME); insert into tblSample values (1, 1.5, '2024-01-02 03:04:05')");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.True(new BaseServer(connectionString).WriteDataChanges("tblSample", 1, BaseServer.ActionType.Update));
+                Assert.True(new BaseServer(connectionString).WriteDataChanges("tblSample", 1, BaseServer.ActionType.Insert));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            CSDatabase.ExecuteNonQuery("delete from tblSample");
+            foreach (CSGenericRecord change in CSDatabase.RunQuery("select query from tblLocalDataChanges order by ID"))
+            {
+                CSDatabase.ExecuteNonQuery((string)change["query"]);
+            }
+            Assert.Equal(1.5, CSDatabase.GetScalar("select Amount from tblSample"));
+            Assert.Equal("2024-01-02 03:04:05", CSDatabase.GetScalar("select strftime('%Y-%m-%d %H:%M:%S', Created) from tblSample"));
+        }
+
+        [Fact]
+        public void ARowObjectReadsItsRowAndAFailedInsertLeavesTheDatabaseFree()
+        {
+            string connectionString = TestDatabase.Create();
+
+            Assert.Equal("Sample Portfolio", new PortfolioRow(connectionString, 1).Data.Tables[0].Rows[0]["Name"]);
+
+            BaseServer server = new BaseServer(connectionString);
+            server.TableName = "tblSettings";
+            server.Fields = new NameValueCollection();
+            server.Fields.Add("SettingValue", "no name");
+            Assert.ThrowsAny<System.Exception>(() => server.Insert());
+            Assert.Equal(1, new BaseServer(connectionString + "Default Timeout=1;").ExecuteNonQuery("update tblPortfolios set Name='Renamed' where ID=1"));
+        }
+
+        private class PortfolioRow : BaseServer
+        {
+            public PortfolioRow(string connectionString, int id) : base(connectionString, id)
+            {
+            }
+
+            public override string TableName
+            {
+                get { return "tblPortfolios"; }
+                set { }
+            }
+        }
+
+        [Fact]
         public void TextHelpersAndSafeTypecastRules()
         {
             Assert.Equal("a,b", PRINETOR.Library.Data.DataUtility.CutLastCharacter("a,b,", ','));

@@ -127,8 +127,9 @@ namespace PRINETOR.Library.Data
                 // this is where we'll use the data adapter
                 SqlDataAdapter adapter = new SqlDataAdapter(query, _connection);
 
-                // and then set the command text for updates
-                adapter.UpdateCommand = new SqlCommand(query,_connection);
+                // and then let a command builder make the update, insert and delete commands
+                // from the select
+                adapter.UpdateCommand = new SqlCommandBuilder(adapter).GetUpdateCommand();
 
                 // and finally update the database
                 returnValue = adapter.Update(targetDataSet);
@@ -175,7 +176,8 @@ namespace PRINETOR.Library.Data
 					for(int i = 0; i < parameters.Count; i++ )
 					{
 						string key = parameters.GetKey(i).ToString();
-                        string val = parameters.Get(i).ToString();
+                        // a null value is written as DBNull, as Update does
+                        object val = (object)parameters.Get(i) ?? System.DBNull.Value;
 						command.Parameters.AddWithValue(key, val);
 					}//end for
 
@@ -239,7 +241,7 @@ namespace PRINETOR.Library.Data
             }
             finally
             {
-                connection.Close();    
+                if (connection != null) connection.Close();    
             }
 
             return dataSet;
@@ -330,6 +332,8 @@ namespace PRINETOR.Library.Data
         {
             try
             {
+                // the connection that is replaced is closed and released first
+                if (_connection != null) _connection.Dispose();
                 _connection = new SqlConnection(connectionString);
 
                 _connection.Open();

@@ -185,11 +185,11 @@ namespace PRINETOR.Library.Data
 
         public bool WriteDataChanges(string tableName, int rowID, ActionType actionType, string customQuery)
         {
-            //local database connection
-            BaseServer localDb = new BaseServer(this._connectionString);
-
             if (tableName.Length == 0) return false;
             if (rowID == -1) return false;
+
+            //local database connection
+            BaseServer localDb = new BaseServer(this._connectionString);
 
             bool returnValue = false;
             string query = "";
@@ -299,7 +299,7 @@ namespace PRINETOR.Library.Data
                         }
                         else
                         {
-                            values += row[column];
+                            values += SqlValue(row[column]);
                         }
                     }
                     fields += ",";
@@ -316,6 +316,20 @@ namespace PRINETOR.Library.Data
 
             string[] results = new string[] { fields, values };
             return results;
+        }
+
+
+        /// <summary>
+        /// A value that is not text, as SQL text: a date quoted in the form SQLite stores, a number
+        /// with a point whatever the culture.
+        /// </summary>
+        private static string SqlValue(object value)
+        {
+            if (value is DateTime)
+            {
+                return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", System.Globalization.CultureInfo.InvariantCulture) + "'";
+            }
+            return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
@@ -348,7 +362,7 @@ namespace PRINETOR.Library.Data
                         }
                         else
                         {
-                            set += row[column];
+                            set += SqlValue(row[column]);
                         }
                     }
                     set += ",";
@@ -706,13 +720,15 @@ namespace PRINETOR.Library.Data
             int rowCount = 0;
 
             string query = "INSERT INTO " + _tableName + " ";
+            SQLiteTransaction transaction = null;
+            SQLiteCommand command = null;
 
             try
             {
                 if (IsConnectionOK())
                 {
-                    SQLiteTransaction transaction = _connection.BeginTransaction();
-                    SQLiteCommand command = new SQLiteCommand(_connection);
+                    transaction = _connection.BeginTransaction();
+                    command = new SQLiteCommand(_connection);
 
                     string fields = "( ";
                     string values = "( ";
@@ -768,6 +784,16 @@ namespace PRINETOR.Library.Data
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
+            }
+            finally
+            {
+                //a transaction still open when it is disposed is rolled back; then the connection is closed
+                if (command != null) command.Dispose();
+                if (transaction != null) transaction.Dispose();
+
+                _connection.Close();
+                _connection.Dispose();
+                _connection = null;
             }
 
             return rowCount;
@@ -1097,7 +1123,11 @@ namespace PRINETOR.Library.Data
         }
 
 
-        public string TableName
+        /// <summary>
+        /// A class that maps to one table overrides this, so the constructor that takes a row ID
+        /// can build its select before the class's own constructor runs.
+        /// </summary>
+        public virtual string TableName
         {
             get { return _tableName; }
             set { _tableName = value; }
