@@ -133,11 +133,13 @@ namespace PRINETOR.Library.Utility.FileUtil
                             currentRow.Delete();
                         }
                     }
+                    // Delete only marks a row; accepting the changes takes the marked rows out.
+                    ds.Tables[0].AcceptChanges();
                 }
                 catch (Exception ex)
                 {
-                    // On failure, ds may already be a DataSet holding partial data, or it may
-                    // still be null.
+                    // On failure no data is returned, as for a type with no provider.
+                    ds = null;
                     _lastErrorMessage = "Error while getting spreadsheet data from " + sheetName + ". " + ex.Message;
                 }
                 finally
