@@ -571,9 +571,9 @@ namespace FileImport
             {
                 if (row.Name.Equals(name, StringComparison.CurrentCultureIgnoreCase) == true)
                 {
-                    // The cell value is the term ID, the combo's ValueMember; the ID is also passed
-                    // to UpdateGrid on the next lines.
-                    cboCell.Value = row.ID;
+                    // The cell value is set to the name, even though the combo ValueMember is ID;
+                    // the term ID itself is passed to UpdateGrid on the next lines.
+                    cboCell.Value = name;
                     dgMapValues.UpdateCellValue(1, cboCell.OwningRow.Index);
                     UpdateGrid(name, row.ID.ToString());
                     break;
