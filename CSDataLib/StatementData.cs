@@ -30,7 +30,7 @@ namespace CSDataLib
        bool result = false;
        if (!DoesRowExist(companyTableName, termID))
        {
-         SafeTypecast.ToInt(CSDatabase.ExecuteNonQuery("insert into " + QuoteIdentifier(companyTableName) + " (TermID) values (" + termID + ")"));
+         CSDatabase.ExecuteNonQuery("insert into " + QuoteIdentifier(companyTableName) + " (TermID) values (" + termID + ")");
          result = true;
        }
 
@@ -40,14 +40,14 @@ namespace CSDataLib
      public bool PopulateTable(string companyTableName)
      {
        bool result = false;
-       CSList<FinancialTerm> cSList = CSObject<FinancialTerm, int>.List("IsActive=1");
-       int num = 0;
-       foreach (FinancialTerm financialTerm in cSList)
+       CSList<FinancialTerm> terms = FinancialTerm.List("IsActive=1");
+       int termCount = 0;
+       foreach (FinancialTerm financialTerm in terms)
        {
          InsertNewRow(companyTableName, financialTerm.ID);
-         num++;
+         termCount++;
        }
-       if (num > 0)
+       if (termCount > 0)
        {
          result = true;
        }
@@ -104,9 +104,9 @@ namespace CSDataLib
          }
          else
          {
-          int num = SafeTypecast.ToInt(tableName2.Replace("tblStatementData",""));
-          num++;
-          result = "tblStatementData" + (num.ToString()).PadLeft(3,'0');
+          int tableNumber = SafeTypecast.ToInt(tableName2.Replace("tblStatementData",""));
+          tableNumber++;
+          result = "tblStatementData" + tableNumber.ToString().PadLeft(3,'0');
          }
         
        }
@@ -158,20 +158,11 @@ namespace CSDataLib
        string result = "";
        if (periodNameCSV.Length > 0)
        {
-         string[] array = periodNameCSV.Split(',');
-         foreach (string text in array)
+         foreach (string periodName in periodNameCSV.Split(','))
          {
-           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(text).ToUpper().Replace("Q", ""));
-           int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(text));
-           Period period = CSObject<Period>.ReadFirst("CompanyID=@CompanyID AND Quarter=@Quarter AND Year=@Year", new object[]
-           {
-             "@CompanyID",
-             companyID,
-             "@Quarter",
-             quarter,
-             "@Year",
-             year
-           });
+           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(periodName).ToUpper().Replace("Q", ""));
+           int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(periodName));
+           Period period = Period.ReadFirst("CompanyID=@CompanyID AND Quarter=@Quarter AND Year=@Year", "@CompanyID", companyID, "@Quarter", quarter, "@Year", year);
            if (period != null)
            {
              result = result + period.ColumnName + ",";
@@ -187,83 +178,49 @@ namespace CSDataLib
 
      public string GetPeriodFields(int companyID, string periodNameCSV)
      {
-       string text = "";
+       string result = "";
        if (periodNameCSV.Length > 0)
        {
-         string[] array = periodNameCSV.Split(',');
-         foreach (string text2 in array)
+         foreach (string periodName in periodNameCSV.Split(','))
          {
-           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(text2).ToUpper().Replace("Q", ""));
-           int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(text2));
-           Period period = CSObject<Period>.ReadFirst("CompanyID=@CompanyID AND Quarter=@Quarter AND Year=@Year", new object[]
-           {
-             "@CompanyID",
-             companyID,
-             "@Quarter",
-             quarter,
-             "@Year",
-             year
-           });
+           int quarter = SafeTypecast.ToInt(DataUtility.GetQuarterFromPeriodName(periodName).ToUpper().Replace("Q", ""));
+           int year = SafeTypecast.ToInt(DataUtility.GetYearFromPeriodName(periodName));
+           Period period = Period.ReadFirst("CompanyID=@CompanyID AND Quarter=@Quarter AND Year=@Year", "@CompanyID", companyID, "@Quarter", quarter, "@Year", year);
            if (period != null)
            {
-             text = string.Concat(new object[]
-             {
-               text,
-               period.ColumnName,
-               " as 'Q",
-               quarter,
-               " ",
-               year,
-               "',"
-             });
+             result = result + period.ColumnName + " as 'Q" + quarter + " " + year + "',";
            }
          }
-         if (text.Length > 0)
+         if (result.Length > 0)
          {
-           text = text.Remove(text.LastIndexOf(','));
+           result = result.Remove(result.LastIndexOf(','));
          }
        }
-       return text;
+       return result;
      }
 
      public List<QueryFinancialDataCompany_5_Period> GetCompanyComparisonData(string companyIDs, int termID, string periodsCSV)
      {
        List<QueryFinancialDataCompany_5_Period> list = new List<QueryFinancialDataCompany_5_Period>();
-       string[] array = companyIDs.Split(',');
-       string[] array2 = array;
-       for (int i = 0; i < array2.Length; i++)
+       foreach (string companyID in companyIDs.Split(','))
        {
-         string text = array2[i];
-         if (text.Trim().Length > 0)
+         if (companyID.Trim().Length > 0)
          {
-           CSCompany cSCompany = CSObject<CSCompany, int>.Read(SafeTypecast.ToInt(text));
-           string periodFields = GetPeriodFields(SafeTypecast.ToInt(text), periodsCSV);
+           CSCompany company = CSCompany.Read(SafeTypecast.ToInt(companyID));
+           string periodFields = GetPeriodFields(SafeTypecast.ToInt(companyID), periodsCSV);
            if (periodFields.Length > 0)
            {
              periodFields = ", " + periodFields;
            }
-           string text2 = "";
+           string whereString = "";
            if (termID > -1)
            {
-             text2 = " where a.TermID = " + termID;
+             whereString = " where a.TermID = " + termID;
            }
-           string sql = string.Concat(new string[]
-           {
-             "select '",
-             text.Replace("'", "''"),
-             "' as CompanyID,'",
-             (cSCompany.Name ?? "").Replace("'", "''"),
-             "' as CompanyName, b.ID, b.Name ",
-             periodFields,
-             "\r\n                    from ",
-             cSCompany.CompanyTableName,
-             " as a\r\n                    inner join tblFinancialTerm as b on a.TermID = b.ID ",
-             text2
-           });
-           CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
-           Converter<CSGenericRecord, QueryFinancialDataCompany_5_Period> converter = new Converter<CSGenericRecord, QueryFinancialDataCompany_5_Period>(CSDataLib.StatementData.GetQueryFinancialDataCompany_5_Period);
-           List<QueryFinancialDataCompany_5_Period> list2 = (cSGenericRecordList).ConvertAll<QueryFinancialDataCompany_5_Period>(converter);
-           list.AddRange(list2);
+           string sql = "select '" + companyID.Replace("'", "''") + "' as CompanyID,'" + (company.Name ?? "").Replace("'", "''") + "' as CompanyName, b.ID, b.Name " + periodFields
+             + "\r\n                    from " + company.CompanyTableName
+             + " as a\r\n                    inner join tblFinancialTerm as b on a.TermID = b.ID " + whereString;
+           list.AddRange(CSDatabase.RunQuery(sql).ConvertAll(GetQueryFinancialDataCompany_5_Period));
          }
        }
        SetChartObjectArray(list, periodsCSV);
@@ -273,58 +230,35 @@ namespace CSDataLib
      public List<QueryFinancialDataCompany_2_Period_Variance> GetCompanyComparisonVarianceData(string companyIDs, int termID, string periodsCSV)
      {
        List<QueryFinancialDataCompany_2_Period_Variance> list = new List<QueryFinancialDataCompany_2_Period_Variance>();
-       string[] array = companyIDs.Split(',');
-       string[] array2 = array;
-       for (int i = 0; i < array2.Length; i++)
+       foreach (string companyID in companyIDs.Split(','))
        {
-         string text = array2[i];
-         if (text.Trim().Length > 0)
+         if (companyID.Trim().Length > 0)
          {
-           CSCompany cSCompany = CSObject<CSCompany, int>.Read(SafeTypecast.ToInt(text));
-           string periodFields = GetPeriodFields(SafeTypecast.ToInt(text), periodsCSV);
+           CSCompany company = CSCompany.Read(SafeTypecast.ToInt(companyID));
+           string periodFields = GetPeriodFields(SafeTypecast.ToInt(companyID), periodsCSV);
            if (periodFields.Length > 0)
            {
              periodFields = ", " + periodFields;
            }
-           string periodColumnNames = CSObject<StatementData>.New().GetPeriodColumnNames(SafeTypecast.ToInt(text), periodsCSV);
-           string[] array3 = periodColumnNames.Split(',');
-           if (array3.Length == 2)
+           string periodColumnNames = GetPeriodColumnNames(SafeTypecast.ToInt(companyID), periodsCSV);
+           string[] columnNames = periodColumnNames.Split(',');
+           if (columnNames.Length == 2)
            {
-             string text2 = array3[1];
-             string text3 = array3[0];
-             string text4 = "";
+             string columnNamePeriod2 = columnNames[1];
+             string columnNamePeriod1 = columnNames[0];
+             string whereString = "";
              if (termID > -1)
              {
-               text4 = " where a.TermID = " + termID;
+               whereString = " where a.TermID = " + termID;
              }
-             string sql = string.Concat(new object[]
-             {
-               "select '",
-               text.Replace("'", "''"),
-               "' as CompanyID,'",
-               (cSCompany.Name ?? "").Replace("'", "''"),
-               "' as CompanyName, b.ID, b.Name ",
-               periodFields,
-               ",\r\n                (cast(a.",
-               text3,
-               " as REAL) - cast(a.",
-               text2,
-               " as REAL)) as VarianceAmount,\r\n                ((cast(a.",
-               text3,
-               " as REAL) - cast(a.",
-               text2,
-               " as REAL)) /\r\n                cast(a.",
-               text2,
-               " as REAL)) as VariancePercent\r\n                from ",
-               cSCompany.CompanyTableName,
-               " as a\r\n                inner join tblFinancialTerm as b on a.TermID = b.ID ",
-               text4,
-               "\r\n                order by b.SortOrder"
-             });
-             CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
-             Converter<CSGenericRecord, QueryFinancialDataCompany_2_Period_Variance> converter = new Converter<CSGenericRecord, QueryFinancialDataCompany_2_Period_Variance>(CSDataLib.StatementData.GetQueryFinancialDataCompany_2_Period_Variance);
-             List<QueryFinancialDataCompany_2_Period_Variance> list2 = (cSGenericRecordList).ConvertAll<QueryFinancialDataCompany_2_Period_Variance>(converter);
-             list.AddRange(list2);
+             string sql = "select '" + companyID.Replace("'", "''") + "' as CompanyID,'" + (company.Name ?? "").Replace("'", "''") + "' as CompanyName, b.ID, b.Name " + periodFields
+               + ",\r\n                (cast(a." + columnNamePeriod1 + " as REAL) - cast(a." + columnNamePeriod2
+               + " as REAL)) as VarianceAmount,\r\n                ((cast(a." + columnNamePeriod1 + " as REAL) - cast(a." + columnNamePeriod2
+               + " as REAL)) /\r\n                cast(a." + columnNamePeriod2
+               + " as REAL)) as VariancePercent\r\n                from " + company.CompanyTableName
+               + " as a\r\n                inner join tblFinancialTerm as b on a.TermID = b.ID " + whereString
+               + "\r\n                order by b.SortOrder";
+             list.AddRange(CSDatabase.RunQuery(sql).ConvertAll(GetQueryFinancialDataCompany_2_Period_Variance));
            }
          }
        }
@@ -337,35 +271,20 @@ namespace CSDataLib
        {
          periodFields = ", " + periodFields;
        }
-       string text = "";
+       string whereString = "";
        if (financialTypeID > -1)
        {
-         text = "where b.StatementTypeID = " + financialTypeID;
+         whereString = "where b.StatementTypeID = " + financialTypeID;
        }
-       string companyTableName = CSObject<CSCompany, int>.Read(companyID).CompanyTableName;
-       string sql = string.Concat(new string[]
-       {
-         "select b.ID, b.Name ",
-         periodFields,
-         ",\r\n                (cast(a.",
-         QuoteIdentifier(columnNamePeriod2),
-         " as REAL) - cast(a.",
-         QuoteIdentifier(columnNamePeriod1),
-         " as REAL)) as VarianceAmount,\r\n                ((cast(a.",
-         QuoteIdentifier(columnNamePeriod2),
-         " as REAL) - cast(a.",
-         QuoteIdentifier(columnNamePeriod1),
-         " as REAL)) /\r\n                cast(a.",
-         QuoteIdentifier(columnNamePeriod1),
-         " as REAL)) as VariancePercent\r\n                from ",
-         companyTableName,
-         " as a\r\n                inner join tblFinancialTerm as b on a.TermID = b.ID\r\n                inner join tblStatementType as c on b.StatementTypeID = c.ID ",
-         text,
-         "\r\n                order by b.SortOrder"
-       });
-       CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
-       Converter<CSGenericRecord, QueryFinancialData_2_Period_Variance> converter = new Converter<CSGenericRecord, QueryFinancialData_2_Period_Variance>(CSDataLib.StatementData.GetQueryFinancialData_2_Period_Variance);
-       return (cSGenericRecordList).ConvertAll<QueryFinancialData_2_Period_Variance>(converter);
+       string companyTableName = CSCompany.Read(companyID).CompanyTableName;
+       string sql = "select b.ID, b.Name " + periodFields
+         + ",\r\n                (cast(a." + QuoteIdentifier(columnNamePeriod2) + " as REAL) - cast(a." + QuoteIdentifier(columnNamePeriod1)
+         + " as REAL)) as VarianceAmount,\r\n                ((cast(a." + QuoteIdentifier(columnNamePeriod2) + " as REAL) - cast(a." + QuoteIdentifier(columnNamePeriod1)
+         + " as REAL)) /\r\n                cast(a." + QuoteIdentifier(columnNamePeriod1)
+         + " as REAL)) as VariancePercent\r\n                from " + companyTableName
+         + " as a\r\n                inner join tblFinancialTerm as b on a.TermID = b.ID\r\n                inner join tblStatementType as c on b.StatementTypeID = c.ID " + whereString
+         + "\r\n                order by b.SortOrder";
+       return CSDatabase.RunQuery(sql).ConvertAll(GetQueryFinancialData_2_Period_Variance);
      }
 
      public List<QueryFinancialData_5_Period> GetFinancialData(int companyID, int financialTypeID, string periodFields)
@@ -374,36 +293,23 @@ namespace CSDataLib
        {
          periodFields = ", " + periodFields;
        }
-       string text = "";
+       string whereString = "";
        if (financialTypeID > -1)
        {
-         text = " where b.StatementTypeID = " + financialTypeID;
+         whereString = " where b.StatementTypeID = " + financialTypeID;
        }
-       string companyTableName = CSObject<CSCompany, int>.Read(companyID).CompanyTableName;
-       string sql = string.Concat(new string[]
-       {
-         "select b.ID, b.Name ",
-         periodFields,
-         "\r\n                from ",
-         companyTableName,
-         " as a\r\n                inner join tblFinancialTerm as b on a.TermID = b.ID\r\n                inner join tblStatementType as c on b.StatementTypeID = c.ID ",
-         text,
-         "\r\n                order by b.SortOrder"
-       });
-       CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
-       Converter<CSGenericRecord, QueryFinancialData_5_Period> converter = new Converter<CSGenericRecord, QueryFinancialData_5_Period>(CSDataLib.StatementData.GetQueryFinancialData_5_Period);
-       return (cSGenericRecordList).ConvertAll<QueryFinancialData_5_Period>(converter);
+       string companyTableName = CSCompany.Read(companyID).CompanyTableName;
+       string sql = "select b.ID, b.Name " + periodFields
+         + "\r\n                from " + companyTableName
+         + " as a\r\n                inner join tblFinancialTerm as b on a.TermID = b.ID\r\n                inner join tblStatementType as c on b.StatementTypeID = c.ID " + whereString
+         + "\r\n                order by b.SortOrder";
+       return CSDatabase.RunQuery(sql).ConvertAll(GetQueryFinancialData_5_Period);
      }
 
      public List<QueryFinancialTerm> GetFinancialTerms(string tableName)
      {
        string sql = "select b.ID, b.Name from " + QuoteIdentifier(tableName) + " as a inner join tblFinancialTerm as b on a.TermID = b.ID";
-       CSGenericRecordList cSGenericRecordList = CSDatabase.RunQuery(sql);
-       List<QueryFinancialTerm> result = null;
-       QueryFinancialTerm queryFinancialTerm = new QueryFinancialTerm();
-       Converter<CSGenericRecord, QueryFinancialTerm> converter = new Converter<CSGenericRecord, QueryFinancialTerm>(CSDataLib.StatementData.ThisToThat);
-       result = (cSGenericRecordList).ConvertAll<QueryFinancialTerm>(converter);
-       return result;
+       return CSDatabase.RunQuery(sql).ConvertAll(GetQueryFinancialTerm);
      }
 
      public class QueryFinancialTerm
@@ -809,195 +715,195 @@ namespace CSDataLib
 
      private static QueryFinancialData_2_Period_Variance GetQueryFinancialData_2_Period_Variance(CSGenericRecord record)
      {
-       QueryFinancialData_2_Period_Variance queryFinancialData_2_Period_Variance = new QueryFinancialData_2_Period_Variance();
-       queryFinancialData_2_Period_Variance.TermID = SafeTypecast.ToInt(record["ID"]);
-       queryFinancialData_2_Period_Variance.TermName = SafeTypecast.ToString(record["Name"]);
-       string[] array = new string[record.Keys.Count];
-       record.Keys.CopyTo(array, 0);
-       if (array.Length > 2)
+       QueryFinancialData_2_Period_Variance r = new QueryFinancialData_2_Period_Variance();
+       r.TermID = SafeTypecast.ToInt(record["ID"]);
+       r.TermName = SafeTypecast.ToString(record["Name"]);
+       string[] keys = new string[record.Keys.Count];
+       record.Keys.CopyTo(keys, 0);
+       if (keys.Length > 2)
        {
-         queryFinancialData_2_Period_Variance.Period01 = SafeTypecast.ToString(record[array[2]]);
+         r.Period01 = SafeTypecast.ToString(record[keys[2]]);
        }
        else
        {
-         queryFinancialData_2_Period_Variance.Period01 = "";
+         r.Period01 = "";
        }
-       if (array.Length > 3)
+       if (keys.Length > 3)
        {
-         queryFinancialData_2_Period_Variance.Period02 = SafeTypecast.ToString(record[array[3]]);
+         r.Period02 = SafeTypecast.ToString(record[keys[3]]);
        }
        else
        {
-         queryFinancialData_2_Period_Variance.Period02 = "";
+         r.Period02 = "";
        }
-       if (array.Length > 4)
+       if (keys.Length > 4)
        {
-         queryFinancialData_2_Period_Variance.VarianceAmount = SafeTypecast.ToString(record[array[4]]);
+         r.VarianceAmount = SafeTypecast.ToString(record[keys[4]]);
        }
        else
        {
-         queryFinancialData_2_Period_Variance.VarianceAmount = "";
+         r.VarianceAmount = "";
        }
-       if (array.Length > 5)
+       if (keys.Length > 5)
        {
-         queryFinancialData_2_Period_Variance.VariancePercent = SafeTypecast.ToString(record[array[5]]);
+         r.VariancePercent = SafeTypecast.ToString(record[keys[5]]);
        }
        else
        {
-         queryFinancialData_2_Period_Variance.VariancePercent = "";
+         r.VariancePercent = "";
        }
-       return queryFinancialData_2_Period_Variance;
+       return r;
      }
      private static QueryFinancialDataCompany_2_Period_Variance GetQueryFinancialDataCompany_2_Period_Variance(CSGenericRecord record)
      {
-       QueryFinancialDataCompany_2_Period_Variance queryFinancialDataCompany_2_Period_Variance = new QueryFinancialDataCompany_2_Period_Variance();
-       queryFinancialDataCompany_2_Period_Variance.CompanyID = SafeTypecast.ToInt(record["CompanyID"]);
-       queryFinancialDataCompany_2_Period_Variance.CompanyName = SafeTypecast.ToString(record["CompanyName"]);
-       queryFinancialDataCompany_2_Period_Variance.TermID = SafeTypecast.ToInt(record["ID"]);
-       queryFinancialDataCompany_2_Period_Variance.TermName = SafeTypecast.ToString(record["Name"]);
-       string[] array = new string[record.Keys.Count];
-       record.Keys.CopyTo(array, 0);
-       if (array.Length > 4)
+       QueryFinancialDataCompany_2_Period_Variance r = new QueryFinancialDataCompany_2_Period_Variance();
+       r.CompanyID = SafeTypecast.ToInt(record["CompanyID"]);
+       r.CompanyName = SafeTypecast.ToString(record["CompanyName"]);
+       r.TermID = SafeTypecast.ToInt(record["ID"]);
+       r.TermName = SafeTypecast.ToString(record["Name"]);
+       string[] keys = new string[record.Keys.Count];
+       record.Keys.CopyTo(keys, 0);
+       if (keys.Length > 4)
        {
-         queryFinancialDataCompany_2_Period_Variance.Period01 = SafeTypecast.ToString(record[array[4]]);
+         r.Period01 = SafeTypecast.ToString(record[keys[4]]);
        }
        else
        {
-         queryFinancialDataCompany_2_Period_Variance.Period01 = "";
+         r.Period01 = "";
        }
-       if (array.Length > 5)
+       if (keys.Length > 5)
        {
-         queryFinancialDataCompany_2_Period_Variance.Period02 = SafeTypecast.ToString(record[array[5]]);
+         r.Period02 = SafeTypecast.ToString(record[keys[5]]);
        }
        else
        {
-         queryFinancialDataCompany_2_Period_Variance.Period02 = "";
+         r.Period02 = "";
        }
-       if (array.Length > 6)
+       if (keys.Length > 6)
        {
-         queryFinancialDataCompany_2_Period_Variance.VarianceAmount = SafeTypecast.ToString(record[array[6]]);
+         r.VarianceAmount = SafeTypecast.ToString(record[keys[6]]);
        }
        else
        {
-         queryFinancialDataCompany_2_Period_Variance.VarianceAmount = "";
+         r.VarianceAmount = "";
        }
-       if (array.Length > 7)
+       if (keys.Length > 7)
        {
-         queryFinancialDataCompany_2_Period_Variance.VariancePercent = SafeTypecast.ToString(record[array[7]]);
+         r.VariancePercent = SafeTypecast.ToString(record[keys[7]]);
        }
        else
        {
-         queryFinancialDataCompany_2_Period_Variance.VariancePercent = "";
+         r.VariancePercent = "";
        }
-       return queryFinancialDataCompany_2_Period_Variance;
+       return r;
      }
      private static QueryFinancialDataCompany_5_Period GetQueryFinancialDataCompany_5_Period(CSGenericRecord record)
      {
-       QueryFinancialDataCompany_5_Period queryFinancialDataCompany_5_Period = new QueryFinancialDataCompany_5_Period();
-       queryFinancialDataCompany_5_Period.CompanyID = SafeTypecast.ToInt(record["CompanyID"]);
-       queryFinancialDataCompany_5_Period.CompanyName = SafeTypecast.ToString(record["CompanyName"]);
-       queryFinancialDataCompany_5_Period.TermID = SafeTypecast.ToInt(record["ID"]);
-       queryFinancialDataCompany_5_Period.TermName = SafeTypecast.ToString(record["Name"]);
-       string[] array = new string[record.Keys.Count];
-       record.Keys.CopyTo(array, 0);
-       if (array.Length > 4)
+       QueryFinancialDataCompany_5_Period r = new QueryFinancialDataCompany_5_Period();
+       r.CompanyID = SafeTypecast.ToInt(record["CompanyID"]);
+       r.CompanyName = SafeTypecast.ToString(record["CompanyName"]);
+       r.TermID = SafeTypecast.ToInt(record["ID"]);
+       r.TermName = SafeTypecast.ToString(record["Name"]);
+       string[] keys = new string[record.Keys.Count];
+       record.Keys.CopyTo(keys, 0);
+       if (keys.Length > 4)
        {
-         queryFinancialDataCompany_5_Period.Period01 = SafeTypecast.ToString(record[array[4]]);
+         r.Period01 = SafeTypecast.ToString(record[keys[4]]);
        }
        else
        {
-         queryFinancialDataCompany_5_Period.Period01 = "";
+         r.Period01 = "";
        }
-       if (array.Length > 5)
+       if (keys.Length > 5)
        {
-         queryFinancialDataCompany_5_Period.Period02 = SafeTypecast.ToString(record[array[5]]);
+         r.Period02 = SafeTypecast.ToString(record[keys[5]]);
        }
        else
        {
-         queryFinancialDataCompany_5_Period.Period02 = "";
+         r.Period02 = "";
        }
-       if (array.Length > 6)
+       if (keys.Length > 6)
        {
-         queryFinancialDataCompany_5_Period.Period03 = SafeTypecast.ToString(record[array[6]]);
+         r.Period03 = SafeTypecast.ToString(record[keys[6]]);
        }
        else
        {
-         queryFinancialDataCompany_5_Period.Period03 = "";
+         r.Period03 = "";
        }
-       if (array.Length > 7)
+       if (keys.Length > 7)
        {
-         queryFinancialDataCompany_5_Period.Period04 = SafeTypecast.ToString(record[array[7]]);
+         r.Period04 = SafeTypecast.ToString(record[keys[7]]);
        }
        else
        {
-         queryFinancialDataCompany_5_Period.Period04 = "";
+         r.Period04 = "";
        }
-       if (array.Length > 8)
+       if (keys.Length > 8)
        {
-         queryFinancialDataCompany_5_Period.Period05 = SafeTypecast.ToString(record[array[8]]);
+         r.Period05 = SafeTypecast.ToString(record[keys[8]]);
        }
        else
        {
-         queryFinancialDataCompany_5_Period.Period05 = "";
+         r.Period05 = "";
        }
-       return queryFinancialDataCompany_5_Period;
+       return r;
      }
      private static QueryFinancialData_5_Period GetQueryFinancialData_5_Period(CSGenericRecord record)
      {
-       QueryFinancialData_5_Period queryFinancialData_5_Period = new QueryFinancialData_5_Period();
-       queryFinancialData_5_Period.TermID = SafeTypecast.ToInt(record["ID"]);
-       queryFinancialData_5_Period.TermName = SafeTypecast.ToString(record["Name"]);
-       string[] array = new string[record.Keys.Count];
-       record.Keys.CopyTo(array, 0);
-       if (array.Length > 2)
+       QueryFinancialData_5_Period r = new QueryFinancialData_5_Period();
+       r.TermID = SafeTypecast.ToInt(record["ID"]);
+       r.TermName = SafeTypecast.ToString(record["Name"]);
+       string[] keys = new string[record.Keys.Count];
+       record.Keys.CopyTo(keys, 0);
+       if (keys.Length > 2)
        {
-         queryFinancialData_5_Period.Period01 = SafeTypecast.ToString(record[array[2]]);
+         r.Period01 = SafeTypecast.ToString(record[keys[2]]);
        }
        else
        {
-         queryFinancialData_5_Period.Period01 = "";
+         r.Period01 = "";
        }
-       if (array.Length > 3)
+       if (keys.Length > 3)
        {
-         queryFinancialData_5_Period.Period02 = SafeTypecast.ToString(record[array[3]]);
+         r.Period02 = SafeTypecast.ToString(record[keys[3]]);
        }
        else
        {
-         queryFinancialData_5_Period.Period02 = "";
+         r.Period02 = "";
        }
-       if (array.Length > 4)
+       if (keys.Length > 4)
        {
-         queryFinancialData_5_Period.Period03 = SafeTypecast.ToString(record[array[4]]);
+         r.Period03 = SafeTypecast.ToString(record[keys[4]]);
        }
        else
        {
-         queryFinancialData_5_Period.Period03 = "";
+         r.Period03 = "";
        }
-       if (array.Length > 5)
+       if (keys.Length > 5)
        {
-         queryFinancialData_5_Period.Period04 = SafeTypecast.ToString(record[array[5]]);
+         r.Period04 = SafeTypecast.ToString(record[keys[5]]);
        }
        else
        {
-         queryFinancialData_5_Period.Period04 = "";
+         r.Period04 = "";
        }
-       if (array.Length > 6)
+       if (keys.Length > 6)
        {
-         queryFinancialData_5_Period.Period05 = SafeTypecast.ToString(record[array[6]]);
+         r.Period05 = SafeTypecast.ToString(record[keys[6]]);
        }
        else
        {
-         queryFinancialData_5_Period.Period05 = "";
+         r.Period05 = "";
        }
-       return queryFinancialData_5_Period;
+       return r;
      }
 
-     private static QueryFinancialTerm ThisToThat(CSGenericRecord record)
+     private static QueryFinancialTerm GetQueryFinancialTerm(CSGenericRecord record)
      {
-       QueryFinancialTerm queryFinancialTerm = new QueryFinancialTerm();
-       queryFinancialTerm.TermID = SafeTypecast.ToInt(record["ID"]);
-       queryFinancialTerm.TermName = SafeTypecast.ToString(record["Name"]);
-       return queryFinancialTerm;
+       QueryFinancialTerm r = new QueryFinancialTerm();
+       r.TermID = SafeTypecast.ToInt(record["ID"]);
+       r.TermName = SafeTypecast.ToString(record["Name"]);
+       return r;
      }
 
      #endregion
