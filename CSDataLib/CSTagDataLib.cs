@@ -188,10 +188,7 @@ namespace CSDataLib
                 left outer join tblFinancialTermInformation as b on a.ID = b.TermID " + termIDList + " Order By a.Name";
             CSGenericRecordList queryResults = CSDatabase.RunQuery(sqlQuery);
 
-            Converter<CSGenericRecord, QueryFinancialTermDescription> rowConvertor = new Converter<CSGenericRecord, QueryFinancialTermDescription>(GetQueryFinancialTermDescription);
-            List<QueryFinancialTermDescription> terms = queryResults.ConvertAll<QueryFinancialTermDescription>(rowConvertor);
-
-            return terms;
+            return queryResults.ConvertAll(GetQueryFinancialTermDescription);
         }
 
         private static string ToSafeIdList(string termIDs)

@@ -114,10 +114,10 @@ namespace CSDataLib
             // The table and column names are spliced into the SQL text because they cannot be
             // bound as parameters; only the value and term are bound.
             string queryWrite = "update " + dataTable + " set " + period.ColumnName + "=@ValueText where TermID=@TermID";
-            var retVal = SafeTypecast.ToInt(CSDatabase.ExecuteNonQuery(queryWrite,
+            CSDatabase.ExecuteNonQuery(queryWrite,
                 new CSParameter("@ValueText", valueText),
                 new CSParameter("@TermID", termID)
-                ));
+                );
             // Always true; the update's affected-row count is not checked.
             return true;
         }
@@ -163,11 +163,9 @@ namespace CSDataLib
 
         public bool AddPeriod(string connectionString, Period period)
         {
-            bool successful = false;
             StatementData data = StatementData.New();
             data.CreatePeriodColumn(connectionString, period.DataTableName, period.ColumnName);
-            successful = true;
-            return successful;
+            return true;
         }
 
 

@@ -346,8 +346,8 @@ namespace CalcLib
         {
             CSRatio ratio = CSRatio.Read(ratioID);
             string formula = ratio.Formula;
-            string[] ratioIDList = GetFormulaRatioIDList(formula);
-            string s = GetPopulatedFormula(ratioIDList, formula, itemList, period);
+            string[] termIDList = GetFormulaTermIDList(formula);
+            string s = GetPopulatedFormula(termIDList, formula, itemList, period);
             double value = Calculation(s);
             return SafeTypecast.ToString(value);
         }
@@ -356,12 +356,11 @@ namespace CalcLib
         /// Replaces each F-token in the formula with that term's numeric value for the requested
         /// period, producing a plain arithmetic string for the native evaluator.
         /// </summary>
-        private string GetPopulatedFormula(string[] ratioIDList, string formula, List<StatementData.QueryFinancialData_5_Period> itemList, string period)
+        private string GetPopulatedFormula(string[] termIDList, string formula, List<StatementData.QueryFinancialData_5_Period> itemList, string period)
         {
-            string newFormula = "";
-            newFormula = formula;
+            string newFormula = formula;
 
-            foreach (string id in ratioIDList)
+            foreach (string id in termIDList)
             {
                 // Strips the F, written in either case, so the token maps to a financial term ID,
                 // e.g. "F07" or "f07" becomes 7.
@@ -411,7 +410,7 @@ namespace CalcLib
             return newFormula;
         }
 
-        private string[] GetFormulaRatioIDList(string formula)
+        private string[] GetFormulaTermIDList(string formula)
         {
             // Formula tokens are the letter F followed by exactly two digits, matched without
             // regard to case. For "(F01-F02)/F03" this yields ["F01","F02","F03"], which the
@@ -673,12 +672,12 @@ namespace CalcLib
             // Period labels come from the comma-separated list. For "A,B", periods 3 to 5 get
             // empty labels, and labels past the fifth are ignored.
             string[] periods = periodString.Split(new char[] { ',' });
-            string[] valuation = new string[] { "", "", "", "", "" };
-            for (int p = 0; p < valuation.Length; p++)
+            string[] periodLabels = new string[] { "", "", "", "", "" };
+            for (int p = 0; p < periodLabels.Length; p++)
             {
                 if (p < periods.Length)
                 {
-                    valuation[p] = periods[p];
+                    periodLabels[p] = periods[p];
                 }
             }
 
@@ -713,7 +712,7 @@ namespace CalcLib
                         value = SafeTypecast.ToDouble(list[index].Period05);
                     }
 
-                    m_transactions[transactionIndex] = new Transaction(list[index].CompanyName, valuation[a], list[index].RatioName, value);
+                    m_transactions[transactionIndex] = new Transaction(list[index].CompanyName, periodLabels[a], list[index].RatioName, value);
                     transactionIndex++;
                 }
             }
@@ -726,10 +725,10 @@ namespace CalcLib
         private void SetChartObjectArray(List<QueryRatio_5_Period> list, string periodString)
         {
             string[] periods = periodString.Split(new char[] { ',' });
-            string[] valuation = new string[] { "", "", "", "", "" };
-            for (int p = 0; p < periods.Length && p < valuation.Length; p++)
+            string[] periodLabels = new string[] { "", "", "", "", "" };
+            for (int p = 0; p < periods.Length && p < periodLabels.Length; p++)
             {
-                valuation[p] = periods[p];
+                periodLabels[p] = periods[p];
             }
 
             m_transactions = new Transaction[list.Count * 5];
@@ -761,7 +760,7 @@ namespace CalcLib
                         value = SafeTypecast.ToDouble(list[index].Period05);
                     }
 
-                    m_transactions[transactionIndex] = new Transaction("", valuation[a], list[index].RatioName, value);
+                    m_transactions[transactionIndex] = new Transaction("", periodLabels[a], list[index].RatioName, value);
                     transactionIndex++;
                 }
             }

@@ -18,7 +18,7 @@ namespace CommonUILib
 		/// The value is in milliseconds, as RegisterWaitForSingleObject expects, so 60000 means 60
 		/// seconds.
 		/// </summary>
-		const int TIMEOUT_SECONDS = 60000; // 60 seconds
+		const int TIMEOUT_MILLISECONDS = 60000; // 60 seconds
 		const int BUFFER_SIZE = 1024;
 
 		/// <summary>
@@ -91,16 +91,16 @@ namespace CommonUILib
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["BugSiteUrl"] + "?cmd=logon&email=support@vendor.example&password=YOUR_PASSWORD");
 				RequestState rs = new RequestState();
 				rs.request = request;
-				IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(LoginCallBack), rs);
+				IAsyncResult result = request.BeginGetResponse(new AsyncCallback(LoginCallBack), rs);
 
 				// If the response has not started within the timeout, TimeoutCallBack aborts the
 				// request; the registration fires once and then unregisters itself.
-				ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallBack), request, TIMEOUT_SECONDS, true);
+				ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallBack), request, TIMEOUT_MILLISECONDS, true);
 
 				// Blocks the calling UI thread until ReadCallBack signals that the whole response
 				// body has been read, or a callback that the request failed; a request still
 				// unanswered after the timeout is aborted.
-				if (!allDone.WaitOne(TIMEOUT_SECONDS))
+				if (!allDone.WaitOne(TIMEOUT_MILLISECONDS))
 				{
 					request.Abort();
 				}
@@ -148,9 +148,9 @@ namespace CommonUILib
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(sbCommandBuilder.ToString());
 				RequestState rs = new RequestState();
 				rs.request = request;
-				IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(SubmitCallBack), rs);
-				ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallBack), request, TIMEOUT_SECONDS, true);
-				if (!allDone.WaitOne(TIMEOUT_SECONDS))
+				IAsyncResult result = request.BeginGetResponse(new AsyncCallback(SubmitCallBack), rs);
+				ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallBack), request, TIMEOUT_MILLISECONDS, true);
+				if (!allDone.WaitOne(TIMEOUT_MILLISECONDS))
 				{
 					request.Abort();
 				}
