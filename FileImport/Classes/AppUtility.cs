@@ -131,22 +131,22 @@ namespace FileImport.Classes
         public static DataTable AddNewTableRow(DataTable table)
         {
             DataRow newRow = table.NewRow();
-            DataRow newRow2 = table.NewRow();
+            DataRow headerRow = table.NewRow();
 
             // Tables with one column or none are returned unchanged.
             if (newRow.Table.Columns.Count > 1)
             {
                 newRow[0] = "Category";
-                newRow2[0] = newRow.Table.Columns[0].ColumnName.Replace("#", ".");
+                headerRow[0] = newRow.Table.Columns[0].ColumnName.Replace("#", ".");
                 for (int x = 1; x < newRow.Table.Columns.Count; x++)
                 {
                     newRow[x] = "Not Set";
-                    newRow2[x] = newRow.Table.Columns[x].ColumnName.Replace("#", ".");
+                    headerRow[x] = newRow.Table.Columns[x].ColumnName.Replace("#", ".");
                 }
 
                 // The original column names, with "#" turned back into ".", are kept as a new
                 // first data row so RemoveHeaderTableRow can restore them later.
-                table.Rows.InsertAt(newRow2, 0);
+                table.Rows.InsertAt(headerRow, 0);
                 table.Columns[0].ColumnName = "Category";
                 for (int x = 1; x < newRow.Table.Columns.Count; x++)
                 {
