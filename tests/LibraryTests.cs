@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The public library calls that neither program makes (L1-L5).</summary>
+    /// <summary>The public library calls that neither program makes.</summary>
     public class LibraryTests
     {
         [Fact]
