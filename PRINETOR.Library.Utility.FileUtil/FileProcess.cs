@@ -209,7 +209,7 @@ namespace PRINETOR.Library.Utility.FileUtil
                 DataRow dr = dt.NewRow();
                 // The string[] is assigned as object[] through array covariance. A row shorter
                 // than the column count leaves its trailing cells null.
-                dr.ItemArray = (object[])row;
+                dr.ItemArray = row;
                 dt.Rows.Add(dr);
             }
 
